@@ -65,9 +65,20 @@ namespace UnityEngine
 			Awake();
 		}
 
+		/// <summary>Takes an object out of the scene, as a prefab stands outside it; Instantiate copies it in.</summary>
+		public static GameObject Asset(GameObject go)
+		{
+			objects.Remove(go);
+			return go;
+		}
+
 		public static GameObject Find(string name)
 		{
 			return objects.Find(go => go.name == name && !go.destroyed);
+		}
+		public static GameObject[] Children(GameObject go)
+		{
+			return go.transform.children.ConvertAll(t => t.gameObject).ToArray();
 		}
 		public static T Find<T>() where T : Component
 		{

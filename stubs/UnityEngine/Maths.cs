@@ -68,7 +68,7 @@ namespace UnityEngine
 				return new Vector3(Wrap(ex), Wrap(ey), Wrap(ez));
 			}
 		}
-		static float Wrap(float a) { a %= 360; if (a < 0) a += 360; return Math.Abs(a - 360) < 1e-4f ? 0 : a; }
+		static float Wrap(float a) { a %= 360; if (a < 0) a += 360; return Math.Abs(a - 360) < 1e-4f || a == 0 ? 0 : a; }
 
 		public static Quaternion LookRotation(Vector3 forward, Vector3 up)
 		{
