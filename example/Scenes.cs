@@ -324,10 +324,10 @@ public static class Scenes
 		// The end of the round, pause and restart.
 		Gui("EndGameScreen", new Rect(0, 0, 960, 640), false).gameObject.AddComponent<EndGameScreen>();
 		Text("HighScoreText", false).gameObject.AddComponent<HighScore>();
-		MainMenuButton mainMenu = Gui("MainMenuButton", new Rect(270, -11, 80, 80), false).gameObject.AddComponent<MainMenuButton>();
+		MainMenuButton mainMenu = Gui("MainMenuButton", new Rect(0, 0, 80, 80), false).gameObject.AddComponent<MainMenuButton>();
 		mainMenu.loadingScreen = loadingScreen;
 		mainMenu.loadingText = loadingText;
-		RetryButton retry = Gui("RetryButton", new Rect(380, -11, 80, 80), false).gameObject.AddComponent<RetryButton>();
+		RetryButton retry = Gui("RetryButton", new Rect(0, 0, 80, 80), false).gameObject.AddComponent<RetryButton>();
 		retry.loadingScreen = loadingScreen;
 		retry.loadingText = loadingText;
 		Gui("Restart", new Rect(430, 300, 100, 50), false).gameObject.AddComponent<Restart>();

@@ -65,6 +65,9 @@ public class AnimationPlaying : MonoBehaviour
     void Awake()
     {
        Application.targetFrameRate = 60;
+       // Screen-space sizes are laid out for 960 x 640 and scaled by these.
+       wmult = Screen.width / 960f;
+       hmult = Screen.height / 640f;
     }
 
     /// <summary>
@@ -130,6 +133,7 @@ public class AnimationPlaying : MonoBehaviour
 
         yield return new WaitForSeconds(1);
         Constant_Init.gameState = 0;
+        enable_hit = true;
 
     }
 
@@ -147,6 +151,14 @@ public class AnimationPlaying : MonoBehaviour
     void FixedUpdate()
     {
         bool true1 = true;
+
+        // KeysManager sets respawnPlayer when keys buy a continue: the round plays on.
+        if (respawnPlayer)
+        {
+            respawnPlayer = false;
+            gameEnd = false;
+            Constant_Init.gameState = 0;
+        }
 
         // Starts the riding clip exactly once, on the first physics step after Start sets
         // gameState to 0.

@@ -64,6 +64,14 @@ public class ConstantStrings : MonoBehaviour
 	public static string New = "New ";
 
 	/// <summary>
+	/// Applies the stored language when the scene loads.
+	/// </summary>
+	void Awake(){
+		setSystemLanguage();
+		setLanguageStrings(Constant_Init.SelectLanguage);
+	}
+
+	/// <summary>
 	/// lang uses the Constant_Init.SelectLanguage numbering: 0 English, 1 French, 2 German, 3
 	/// Danish, 4 Dutch, 5 Italian, 6 Spanish, 7 Portuguese. Any other value leaves the current
 	/// texts untouched.

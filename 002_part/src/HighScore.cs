@@ -68,12 +68,12 @@ public class HighScore : MonoBehaviour
 
         int totalScore_plr_prefes = PlayerPrefs.GetInt("totalScore", 0);
 
-        // i runs from 3 to 6 and maps to threshold index i-3, from 0 to 3. The
-        // scores_to_unlock_lockedWepons_arry array must therefore hold at least 4 entries. Every
-        // threshold at or below the total marks Level-i as 2 and sets its equip and weapon keys.
+        // i runs from 3 to 6 and maps to threshold index i-3, from 0 to 3, of
+        // Constant_Init.Level_Unlock_Kill_Count. Every threshold at or below the total marks
+        // Level-i as 2 and sets its equip and weapon keys.
         for (int i = 3; i < 7; i++)
         {
-         if(Monitor.scores_to_unlock_lockedWepons_arry[i-3] <= totalScore_plr_prefes)
+         if(Constant_Init.Level_Unlock_Kill_Count[i-3] <= totalScore_plr_prefes)
             {
                 PlayerPrefs.SetInt("Level-" + i, 2);
                  
