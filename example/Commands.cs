@@ -22,8 +22,10 @@ public static class Commands
 		{
 			case "": return null;
 			case "tap":
-				Press(rest, "OnMouseDown");
-				return Press(rest, "OnMouseUp", "OnMouseUpAsButton");
+				GameObject pressed = Host.Find(rest);
+				string refused = Press(rest, "OnMouseDown");
+				// A press that opened another scene has no release.
+				return refused != null || Host.Find(rest) != pressed ? refused : Press(rest, "OnMouseUp", "OnMouseUpAsButton");
 			case "down": return Press(rest, "OnMouseDown");
 			case "up": return Press(rest, "OnMouseUp", "OnMouseUpAsButton");
 			case "touch":

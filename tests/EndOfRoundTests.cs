@@ -23,3 +23,61 @@ public class EndOfRoundTests
 		Assert.Equal(new Rect(380, -11, 80, 80), Play.Get<GUITexture>("RetryButton").pixelInset);
 	}
 }
+
+public class EndOfRoundRuleTests
+{
+	/// <summary>A round with that best score saved, crashed at score 0 and declined.</summary>
+	static void DeclineWithBest(int best)
+	{
+		FacebookInterface.isLoggedIn = false;
+		AnimationPlaying.showThisAgain = false;
+		Play.Open("slope_level_6", () => PlayerPrefs.SetInt("playerScore", best));
+		Play.Do("wait 1.1", "collide PlayerCar SideWalls", "wait 1.2", "tap EndScreen", "wait 1");
+	}
+
+	[Fact]
+	public void TieKeepsTheBestAndSubmitsNothingToBoardOne()
+	{
+		DeclineWithBest(0);
+		Assert.DoesNotContain(Host.Seen, s => s.EndsWith("board 1"));
+		Assert.Equal(0, PlayerPrefs.GetInt("playerScore"));
+	}
+
+	[Fact]
+	public void TotalGoesToBoardTwoOnlyOnceTimeRunsAgain()
+	{
+		DeclineWithBest(3);
+		Assert.DoesNotContain(Host.Seen, s => s.EndsWith("board 2"));
+		Time.timeScale = 1;
+		Play.Do("wait 0.6");
+		Assert.Contains("score 0 submitted to board 2", Host.Seen);
+	}
+
+	[Fact]
+	public void RetryLoadsAFightLevelAndMainMenuRestartsTime()
+	{
+		DeclineWithBest(3);
+		Play.Do("tap RetryButton");
+		Assert.Contains("sound buttonClick", Host.Seen);
+		Assert.Contains(Application.loadedLevelName, Scenes.Levels);
+
+		DeclineWithBest(3);
+		Play.Do("tap MainMenuButton");
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal("FirstScreen", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void RestartShowsAfterFourSecondsOfRunningTimeAndLoadsTheFirstLevel()
+	{
+		FightTests.StartRound();
+		GUITexture restart = Play.Get<GUITexture>("Restart");
+		Play.Do("collide PlayerCar SideWalls", "wait 10");
+		Assert.False(restart.enabled);
+		Time.timeScale = 1;
+		Play.Do("wait 3.1");
+		Assert.True(restart.enabled);
+		Play.Do("tap Restart");
+		Assert.Equal("FirstScreen", Application.loadedLevelName);
+	}
+}
