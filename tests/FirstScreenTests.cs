@@ -117,7 +117,7 @@ public class FirstScreenTests
 		LevelUnlock_PaymentManager.EnableAllGamePlayButtons = false;
 		LevelUnlock_PaymentManager.PaymentStatus = -1;
 		FlowView.LockingArray[3] = 0;
-		ConstantStrings.setLanguageStrings(0);
+		Constant_Init.SelectLanguage = 0;
 		Play.Open("FirstScreen");
 	}
 
