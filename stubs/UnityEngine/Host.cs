@@ -80,15 +80,6 @@ namespace UnityEngine
 		{
 			return go.transform.children.ConvertAll(t => t.gameObject).ToArray();
 		}
-		public static T Find<T>() where T : Component
-		{
-			foreach (GameObject go in objects)
-			{
-				T c = go.GetComponent<T>();
-				if (c != null && !go.destroyed) return c;
-			}
-			return null;
-		}
 
 		/// <summary>Runs frames of 1/60 s for that many seconds of real time.</summary>
 		public static void Step(float seconds)

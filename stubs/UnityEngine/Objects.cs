@@ -55,10 +55,9 @@ namespace UnityEngine
 			foreach (Transform child in transform.children.ToArray()) child.gameObject.SetActiveRecursively(value);
 		}
 
-		public T AddComponent<T>() where T : Component, new() { return (T)AddComponent(typeof(T)); }
-		public Component AddComponent(Type type)
+		public T AddComponent<T>() where T : Component, new()
 		{
-			Component c = (Component)Activator.CreateInstance(type);
+			T c = new T();
 			Attach(c);
 			return c;
 		}
@@ -165,7 +164,6 @@ namespace UnityEngine
 			}
 		}
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-		public int childCount { get { return children.Count; } }
 
 		public Vector3 position
 		{
