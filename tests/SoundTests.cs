@@ -8,21 +8,17 @@ public class SoundTests
 	[Fact]
 	public void KeysOneToSixPlayTheirClipsAndOthersNothing()
 	{
-		Host.Reset();
+		Play.Open("Help");
 		GameObject go = new GameObject("Audio");
 		go.AddComponent<AudioSource>();
 		AudioControllingScript sounds = go.AddComponent<AudioControllingScript>();
-		sounds.hit = new AudioClip { name = "hit" };
-		sounds.enemyFall = new AudioClip { name = "enemyFall" };
-		sounds.playerFall = new AudioClip { name = "playerFall" };
-		sounds.buttonClick = new AudioClip { name = "buttonClick" };
-		sounds.bikeStart = new AudioClip { name = "bikeStart" };
-		sounds.changeBike = new AudioClip { name = "changeBike" };
-		Host.Frame(1f / 60);
+		foreach (string clip in new[] { "hit", "enemyFall", "playerFall", "buttonClick", "bikeStart", "changeBike" })
+			typeof(AudioControllingScript).GetField(clip).SetValue(sounds, new AudioClip { name = clip });
+		Play.Do("wait 0.1");
 
 		for (int key = 1; key <= 7; key++)
 			AudioControllingScript.audioControlling.ControllingAudio(key);
 
-		Assert.Equal(new[] { "sound hit", "sound enemyFall", "sound playerFall", "sound buttonClick", "sound bikeStart", "sound changeBike" }, Host.Seen);
+		Assert.Equal(new[] { "sound hit", "sound enemyFall", "sound playerFall", "sound buttonClick", "sound bikeStart", "sound changeBike" }, Host.Seen.FindAll(s => s.StartsWith("sound")));
 	}
 }
