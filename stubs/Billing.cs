@@ -65,7 +65,7 @@ public class UM_InAppPurchaseManager
 	{
 		List<Action<UnionAssets.FLE.CEvent>> handlers;
 		if (listeners.TryGetValue(eventName, out handlers))
-			foreach (Action<UnionAssets.FLE.CEvent> handler in handlers.ToArray())
+			foreach (Action<UnionAssets.FLE.CEvent> handler in handlers)
 				handler(new UnionAssets.FLE.CEvent { data = data });
 	}
 }

@@ -17,14 +17,12 @@ public class WaypointCircuit : MonoBehaviour
 		for (int i = 0; i < waypoints.Length; i++)
 			length += (Next(i) - waypoints[i].position).magnitude;
 		distance %= length;
-		if (distance < 0)
-			distance += length;
 		for (int i = 0; ; i++)
 		{
 			Vector3 from = waypoints[i].position;
 			float segment = (Next(i) - from).magnitude;
 			if (distance <= segment || i == waypoints.Length - 1)
-				return new RoutePoint { position = Vector3.Lerp(from, Next(i), segment > 0 ? distance / segment : 0) };
+				return new RoutePoint { position = Vector3.Lerp(from, Next(i), distance / segment) };
 			distance -= segment;
 		}
 	}
