@@ -14,16 +14,20 @@ public class KeysTests
 		Assert.Contains("text \"Use Life Keys To Continue?\"", alert);
 		Assert.Contains("text \"5\"", alert);
 		Assert.Contains("text \"1\"", alert);
+		Assert.True(Play.Get<GUITexture>("EndScreen").enabled);
+		Assert.True(Play.Get<GUITexture>("ContinueButton").enabled);
 
 		Play.Do("tap ContinueButton", "wait 0.1");
 		Assert.Equal(0, Constant_Init.gameState);
 		Assert.Equal(4, PlayerPrefs.GetInt("keysCount"));
 		Assert.False(Play.Get<GUITexture>("KeysAlert").enabled);
 
+		Play.Do("wait 3", "collide PlayerCar SideWalls", "wait 2", "tap ContinueButton", "wait 0.1");
+		Assert.Equal(2, PlayerPrefs.GetInt("keysCount"));
 		Play.Do("wait 3", "collide PlayerCar SideWalls", "wait 2");
 		alert = Play.Do("show KeysAlert");
 		Assert.Contains("enabled True texture KeysAlert", alert);
-		Assert.Contains("text \"2\"", alert);
+		Assert.Contains("text \"4\"", alert);
 	}
 
 	/// <summary>A round whose player holds that many keys, crashed and waiting at the keys alert.</summary>
