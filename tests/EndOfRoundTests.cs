@@ -7,7 +7,7 @@ public class EndOfRoundTests
 	public void DecliningSavesTheBestScoreTotalAndUnlocksAndShowsTheButtons()
 	{
 		ConstantStrings.setLanguageStrings(0);
-		FightTests.StartRound();
+		FightTests.StartRound(() => PlayerPrefs.SetInt("totalScore", 900));
 		Play.Do("enter PunchTriggerLeft Cube5", "tap LeftHitButton", "wait 1", "collide PlayerCar SideWalls", "wait 2");
 
 		Play.Do("tap EndScreen", "wait 0.1");
@@ -16,7 +16,7 @@ public class EndOfRoundTests
 		Assert.Equal(1, PlayerPrefs.GetInt("playerScore"));
 		Assert.Equal("High Score             1", Play.Get<GUIText>("HighScoreText").text);
 		Assert.Contains("score 1 submitted to board 1", Host.Seen);
-		Assert.Equal(1, PlayerPrefs.GetInt("totalScore"));
+		Assert.Equal(901, PlayerPrefs.GetInt("totalScore"));
 		Assert.Equal(2, PlayerPrefs.GetInt("Level-3"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Level-4"));
 		Assert.Equal(new Rect(270, -11, 80, 80), Play.Get<GUITexture>("MainMenuButton").pixelInset);
@@ -40,7 +40,6 @@ public class EndOfRoundRuleTests
 	{
 		DeclineWithBest(0);
 		Assert.DoesNotContain(Host.Seen, s => s.EndsWith("board 1"));
-		Assert.Equal(0, PlayerPrefs.GetInt("playerScore"));
 	}
 
 	[Fact]

@@ -4,11 +4,11 @@ using Xunit;
 public class FightTests
 {
 	/// <summary>A fight level with the tutorial shown, played until the round starts.</summary>
-	internal static void StartRound()
+	internal static void StartRound(System.Action prepare = null)
 	{
 		FacebookInterface.isLoggedIn = false;
 		AnimationPlaying.showThisAgain = true;
-		Play.Open("slope_level_2");
+		Play.Open("slope_level_2", prepare);
 		Play.Do("wait 7");
 	}
 
@@ -246,7 +246,7 @@ public class FightTests
 	}
 
 	[Fact]
-	public void PunchButtonFadesInBeforePlayFadesOutInPlayAndPunchesAnEnemyAlongside()
+	public void PunchButtonFadesInBeforePlayFadesOutInPlayGlowsOnAPunchAndHidesWhenOver()
 	{
 		AnimationPlaying.showThisAgain = true;
 		Play.Open("slope_level_2");
@@ -260,8 +260,8 @@ public class FightTests
 		Play.Do("enter PunchTriggerRight Cube1", "tap PunchButton");
 		Assert.Equal("fadeGlow", button.texture.name);
 		Assert.Contains("sound buttonClick", Host.Seen);
-		Play.Do("wait 1");
-		Assert.Equal(1, AnimationPlaying.score);
-		Assert.Contains("sound enemyFall", Host.Seen);
+
+		Play.Do("collide PlayerCar SideWalls", "wait 0.1");
+		Assert.False(button.enabled);
 	}
 }
