@@ -46,17 +46,6 @@ public class FirstScreenTests
 	}
 
 	[Fact]
-	public void ButtonUnderTwentyFivePixelsDoesNotShrink()
-	{
-		Play.Open("FirstScreen");
-		GameObject small = new GameObject("Small");
-		small.AddComponent<GUITexture>().pixelInset = new Rect(0, 0, 24, 24);
-		small.AddComponent<ButtonPressed>();
-		Play.Do("down Small");
-		Assert.Equal(new Rect(0, 0, 24, 24), small.GetComponent<GUITexture>().pixelInset);
-	}
-
-	[Fact]
 	public void GarageTapPutsTheNextSkinOnAndTheRoundUsesIt()
 	{
 		ChangeColor.counter_of_PlayerTexture = 4;

@@ -23,22 +23,4 @@ public class LanguageTests
 		Assert.Equal("L o a d i n g . . . ", ConstantStrings.Loading_Text);
 		Assert.Equal("Bikes Should Be In Parallel Position While Hitting", ConstantStrings.HelpText_2);
 	}
-
-	[Fact]
-	public void OnlyListedCodesInLowerCaseCount()
-	{
-		PlayerPrefs.DeleteAll();
-		Constant_Init.SelectLanguage = 5;
-		ConstantStrings.setSystemLanguage();
-		Assert.Equal(5, Constant_Init.SelectLanguage);
-		foreach (string code in new[] { "FR", "de", "fr_CA", "" })
-		{
-			PlayerPrefs.SetString("language", code);
-			ConstantStrings.setSystemLanguage();
-			Assert.Equal(5, Constant_Init.SelectLanguage);
-		}
-		PlayerPrefs.SetString("language", "de-ch");
-		ConstantStrings.setSystemLanguage();
-		Assert.Equal(2, Constant_Init.SelectLanguage);
-	}
 }

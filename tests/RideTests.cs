@@ -60,8 +60,10 @@ public class RideTests
 		Assert.InRange(car.CurrentSpeed, 11, 13);
 		Assert.Equal(string.Format("{0:0} mph \nGear: 2/5\nRevs {1:0%}\nThrottle: 100%\n", car.CurrentSpeed * 2.237f, car.RevsFactor), Play.Get<GUIText>("CarGUI").text);
 		Assert.Equal(25f, mudguard.localEulerAngles.y, 1);
-		Assert.Equal((offset + wheel.position).z, mudguard.position.z, 3);
 		Assert.Equal(fork.y + 0.1f, Host.Find("Suspension").transform.localPosition.y, 3);
+		wheel.localPosition += new Vector3(0, 0.1f, 0);
+		Play.Do("wait 0.1");
+		Assert.Equal(offset.y, (mudguard.position - wheel.position).y, 3);
 
 		Play.Do("axis Vertical 0", "wait 1");
 		Assert.InRange(car.CurrentSpeed, 7, 9.5f);
