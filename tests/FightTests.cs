@@ -182,10 +182,10 @@ public class FightTests
 		Assert.False(crash.fall);
 		Assert.False(AnimationPlaying.gameOver);
 
-		Play.Do("enter PlayerCrash Base", "wait 1.1");
+		Play.Do("enter PlayerCrash Base", "wait 1.5");
 		Assert.True(crash.fall);
 		Assert.True(AnimationPlaying.gameOver);
-		Assert.Contains("sound playerFall", Host.Seen);
+		Assert.Single(Host.Seen, "sound playerFall");
 	}
 
 	[Fact]

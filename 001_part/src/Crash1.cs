@@ -10,7 +10,7 @@ public class Crash1 : MonoBehaviour
 
 	public IEnumerator OnTriggerStay(Collider hit)
 	{
-		if (hit.gameObject.tag.Equals("Base"))
+		if (hit.gameObject.tag.Equals("Base") && isTouching == false)
 		{
 			isTouching = true;
 			yield return new WaitForSeconds(1);
