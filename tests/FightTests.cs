@@ -259,7 +259,8 @@ public class FightTests
 
 		Play.Do("enter PunchTriggerRight Cube1", "tap PunchButton");
 		Assert.Equal("fadeGlow", button.texture.name);
-		Assert.Contains("sound buttonClick", Host.Seen);
+		Play.Do("wait 0.1", "tap PunchButton", "wait 1");
+		Assert.Single(Host.Seen, "sound buttonClick");
 
 		Play.Do("collide PlayerCar SideWalls", "wait 0.1");
 		Assert.False(button.enabled);

@@ -97,11 +97,12 @@ public class RightHit : MonoBehaviour {
 		}
 
 		// The glow and sound need a punch in progress and an enemy on at least one side. The sound
-		// call repeats every frame this holds.
+		// plays once, on the frame the glow comes on.
 		if( (AnimationPlaying.hitRight == true && AnimationPlaying.hitLeft == true && punchHitScriptR.hit_enemyRight == true) || (AnimationPlaying.hitRight == true && AnimationPlaying.hitLeft == true && punchHitScriptL.hit_enemyLeft == true))
 		{
-			guiTexture.texture = fadeGlow;
+			if(guiTexture.texture != fadeGlow)
 				AudioControllingScript.audioControlling.ControllingAudio(4);
+			guiTexture.texture = fadeGlow;
 		}
 		else if(AnimationPlaying.enable_hit == true && AnimationPlaying.hitRight == false && AnimationPlaying.hitLeft == false)
 		{
