@@ -257,7 +257,9 @@ public class FightTests
 		Play.Do("wait 6");
 		Assert.Equal("fadeOut", button.texture.name);
 
-		Play.Do("enter PunchTriggerRight Cube1", "tap PunchButton");
+		Play.Do("enter PunchTriggerRight Cube1", "wait 0.08");
+		Assert.InRange(button.pixelInset.width, 155f, 160f);
+		Play.Do("tap PunchButton");
 		Assert.Equal("fadeGlow", button.texture.name);
 		Play.Do("wait 0.1", "tap PunchButton", "wait 1");
 		Assert.Single(Host.Seen, "sound buttonClick");

@@ -8,15 +8,16 @@ public class PunchHit : MonoBehaviour {
 	public RightHit rightHitScript;
 
 	/// <summary>
-	/// Runs every physics step while an enemy side is in the trigger, so Flashing is started again
-	/// on each step and several copies can run at once.
+	/// Runs every physics step while an enemy side is in the trigger; Flashing is started only
+	/// when no copy of it is running.
 	/// </summary>
 	public void OnTriggerStay(Collider hit){
 		if(hit.gameObject.tag == "EnemyLeftSide"){
 			hit_enemyLeft 		= true;
 			enemy_Name			= hit.gameObject.name;
 			
-			StartCoroutine(rightHitScript.Flashing());
+			if(rightHitScript.flashing == false)
+				StartCoroutine(rightHitScript.Flashing());
 			rightHitScript.endFlash = false;
 			
 		}
@@ -26,7 +27,8 @@ public class PunchHit : MonoBehaviour {
 			hit_enemyRight 		= true;
 			enemy_Name			= hit.gameObject.name;
 		
-			StartCoroutine(rightHitScript.Flashing());
+			if(rightHitScript.flashing == false)
+				StartCoroutine(rightHitScript.Flashing());
 			rightHitScript.endFlash = false;
 		}
 	}

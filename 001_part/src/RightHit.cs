@@ -11,6 +11,7 @@ public class RightHit : MonoBehaviour {
 	private Texture2D textureNormal;
 	public GUITexture playButton;
 	public bool endFlash;
+	public bool flashing;
 	public PunchHit punchHitScriptL;
 	public PunchHit punchHitScriptR;
 
@@ -38,6 +39,7 @@ public class RightHit : MonoBehaviour {
 	{
 		// Each pass shrinks the button toward its centre, waits 0.1 s, then grows it back toward
 		// its original rect. It ends only when endFlash is set.
+		flashing = true;
 		while(endFlash == false)
 		{
 			Rect inset = playButton.transform.guiTexture.pixelInset;
@@ -57,6 +59,7 @@ public class RightHit : MonoBehaviour {
 			playButton.transform.guiTexture.pixelInset = inset;
 			yield return new WaitForSeconds(.1f);
 		}
+		flashing = false;
 	}
 
 	/// <summary>
