@@ -54,7 +54,7 @@ public class FirstScreenTests
 		float height = bike.position.y;
 		Quaternion turn = bike.rotation;
 
-		Play.Do("down GarageBike");
+		Play.Do("down GarageBike", "wait 0.1");
 		Assert.Equal(height - 0.2f, bike.position.y, 3);
 		Play.Do("up GarageBike", "tap GarageBike");
 		Assert.Single(Host.Seen, "sound changeBike");

@@ -10,7 +10,7 @@ public class RotateBike : MonoBehaviour {
 	
 	}
 	void Update () {
-		if(ChangeColor.changeBikeColor==true){
+		if(ChangeColor.changeBikeColor==true && goDown==false && goUp==false){
 			diffCar=true;
 		} 
 		if(diffCar==true){
