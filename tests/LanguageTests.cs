@@ -16,7 +16,7 @@ public class LanguageTests
 		Assert.Equal("Chargement . . . ", ConstantStrings.Loading_Text);
 		Assert.Equal("vélos doit être en position parallèle tout en frappant", ConstantStrings.HelpText_2);
 
-		Start("de-at");
+		Start("de");
 		Assert.Equal("Verladungg . . . ", ConstantStrings.Loading_Text);
 
 		Start("xx");

@@ -116,7 +116,7 @@ public class ConstantStrings : MonoBehaviour
 		}else if(langStr == "fr" || langStr == "fr-fr" || langStr == "fr-ca"
 			|| langStr == "fr-ch" || langStr == "fr-lu" || langStr == "fr-be"){
 			Constant_Init.SelectLanguage = 1;
-		}else if(langStr == "de-de" || langStr == "de-at" || langStr == "de-li"
+		}else if(langStr == "de" || langStr == "de-de" || langStr == "de-at" || langStr == "de-li"
 			|| langStr == "de-lu" || langStr == "de-ch"){
 			Constant_Init.SelectLanguage = 2;
 		}else if(langStr == "da"){
