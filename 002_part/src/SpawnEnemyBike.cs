@@ -80,9 +80,9 @@ public class SpawnEnemyBike : MonoBehaviour {
 			trackProgressScript.progressDistance=(Constant_Init.playerDistanceCrossed+300);
 			trackProgressScript.playerProgDist2=(Constant_Init.playerDistanceCrossed+300);
 			Constant_Init.cPlayerDistanceCrossed[carIndex]=(Constant_Init.playerDistanceCrossed+300);
-			transform.LookAt(target);
 			transform.position=trackProgressScript.circuit.GetRoutePoint(Constant_Init.playerDistanceCrossed+300).position;
 			target.position = trackProgressScript.circuit.GetRoutePoint(Constant_Init.playerDistanceCrossed+305).position;
+			transform.LookAt(target);
 			animationPlayingScript.straight=true;
 			transform.position+=Vector3.up;
 			print("rewind");
