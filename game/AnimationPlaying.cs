@@ -76,7 +76,7 @@ public class AnimationPlaying : MonoBehaviour
     /// </summary>
     IEnumerator Start()
     {
-        AudioControllingScript.audioControlling.ControllingAudio(5);
+        AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.BIKESTART);
         leanLeft = animation["LEFT"];
         leanRight = animation["RIGHT"];
 
@@ -436,13 +436,13 @@ public class AnimationPlaying : MonoBehaviour
     /// </summary>
     public IEnumerator makeEnemyFall(string enemyName)
     {
-        AudioControllingScript.audioControlling.ControllingAudio(1);
+        AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.HIT);
         if (enemyName == "Cube1" || enemyName == "Cube5")
         {
             // The 0.3 second delay lets the strike land visually before the enemy falls.
             yield return new WaitForSeconds(0.30F);
             animationControllerScript1.enemy_gotHit = true;
-            AudioControllingScript.audioControlling.ControllingAudio(2);
+            AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.ENEMYFALL);
             StartCoroutine(rideAnimation());
         }
 
@@ -450,7 +450,7 @@ public class AnimationPlaying : MonoBehaviour
         {
             yield return new WaitForSeconds(0.30F);
             animationControllerScript2.enemy_gotHit = true;
-            AudioControllingScript.audioControlling.ControllingAudio(2);
+            AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.ENEMYFALL);
             StartCoroutine(rideAnimation());
         }
 
@@ -458,7 +458,7 @@ public class AnimationPlaying : MonoBehaviour
         {
             yield return new WaitForSeconds(0.30F);
             animationControllerScript3.enemy_gotHit = true;
-            AudioControllingScript.audioControlling.ControllingAudio(2);
+            AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.ENEMYFALL);
             StartCoroutine(rideAnimation());
         }
 
@@ -466,7 +466,7 @@ public class AnimationPlaying : MonoBehaviour
         {
             yield return new WaitForSeconds(0.30F);
             animationControllerScript4.enemy_gotHit = true;
-            AudioControllingScript.audioControlling.ControllingAudio(2);
+            AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.ENEMYFALL);
             StartCoroutine(rideAnimation());
         }
 

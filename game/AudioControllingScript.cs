@@ -28,17 +28,17 @@ public class AudioControllingScript : MonoBehaviour
 	//Key value is for which sound will be played
     public virtual void ControllingAudio(int Key)
     {
-        if (Key == 1)
+        if (Key == ConstantScript.HIT)
             audio.PlayOneShot(hit, 1);
-        else if (Key == 2)
+        else if (Key == ConstantScript.ENEMYFALL)
             audio.PlayOneShot(enemyFall, 1);
-        else if (Key == 3)
+        else if (Key == ConstantScript.PLAYERFALL)
             audio.PlayOneShot(playerFall, 1);
-        else if (Key == 4)
+        else if (Key == ConstantScript.BUTTONCLICK)
             audio.PlayOneShot(buttonClick, 1);
-        else if (Key == 5)
+        else if (Key == ConstantScript.BIKESTART)
             audio.PlayOneShot(bikeStart, 1);
-        else if (Key == 6)
+        else if (Key == ConstantScript.CHANGEBIKE)
             audio.PlayOneShot(changeBike, 1);
 
     }

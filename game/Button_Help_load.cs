@@ -12,7 +12,7 @@ public class Button_Help_load : MonoBehaviour {
 	
 	public void OnMouseDown () {
 		guiTexture.texture = textureGlow;
-		AudioControllingScript.audioControlling.ControllingAudio(4);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.BUTTONCLICK);
 	}
 
 	/// <summary>

@@ -17,10 +17,10 @@ public class Crash1 : MonoBehaviour
 			if(isTouching)
 			{
 				fall = true;
-				// Unlike Crash, a confirmed crash here ends the game globally and requests audio
-				// index 3.
+				// Unlike Crash, a confirmed crash here ends the game globally and plays the
+				// player-fall sound.
 				AnimationPlaying.gameOver = true;
-				AudioControllingScript.audioControlling.ControllingAudio(3);
+				AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.PLAYERFALL);
 			}
 		}
 	}

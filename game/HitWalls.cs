@@ -30,7 +30,7 @@ public class HitWalls : MonoBehaviour {
 				flag = true;
 				HitWalls.gotHit = true;
 				AnimationPlaying.gameOver = true;
-				AudioControllingScript.audioControlling.ControllingAudio(3);
+				AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.PLAYERFALL);
 				// The instance flag stays set for three seconds, so more wall contacts in that
 				// window do nothing even if gotHit is reset.
 				yield return new WaitForSeconds(3);

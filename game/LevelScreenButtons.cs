@@ -29,7 +29,7 @@ public class ResumeButton : MonoBehaviour {
 		AnimationPlaying.pause=false;
 		// Time scale goes back to 1 so physics and scaled-time waits advance again.
 		Time.timeScale=1f;
-		AudioControllingScript.audioControlling.ControllingAudio(4);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.BUTTONCLICK);
 	}
 }
 
@@ -40,7 +40,7 @@ public class RetryButton : MonoBehaviour {
 	public GUITexture loadingScreen;
 	public GUIText loadingText;
 	void OnMouseDown () {
-		AudioControllingScript.audioControlling.ControllingAudio(4);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.BUTTONCLICK);
 		loadingScreen.enabled=true;
 		loadingText.enabled=true;
 		loadingText.text=ConstantStrings.Loading_Text;
@@ -70,7 +70,7 @@ public class Tutorial : MonoBehaviour {
 	public Texture2D check;
 	public Texture2D uncheck;
 	void OnMouseDown () {
-		AudioControllingScript.audioControlling.ControllingAudio(4);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.BUTTONCLICK);
 		if(AnimationPlaying.showThisAgain==true){
 			AnimationPlaying.showThisAgain=false;
 		}else if (AnimationPlaying.showThisAgain==false){

@@ -8,7 +8,7 @@ public class MainMenuButton : MonoBehaviour {
     
     void OnMouseDown()
     {
-        AudioControllingScript.audioControlling.ControllingAudio(4);
+        AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.BUTTONCLICK);
         Time.timeScale = 1;
         loadingScreen.enabled = true;
         loadingText.enabled = true;

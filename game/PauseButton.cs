@@ -8,7 +8,7 @@ public class PauseButton : MonoBehaviour {
         // the state.
         if (Constant_Init.gameState == 0)
         {
-            AudioControllingScript.audioControlling.ControllingAudio(4);
+            AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.BUTTONCLICK);
             AnimationPlaying.pause = true;
             Time.timeScale = 0;
         }

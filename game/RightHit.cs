@@ -104,7 +104,7 @@ public class RightHit : MonoBehaviour {
 		if( (AnimationPlaying.hitRight == true && AnimationPlaying.hitLeft == true && punchHitScriptR.hit_enemyRight == true) || (AnimationPlaying.hitRight == true && AnimationPlaying.hitLeft == true && punchHitScriptL.hit_enemyLeft == true))
 		{
 			if(guiTexture.texture != fadeGlow)
-				AudioControllingScript.audioControlling.ControllingAudio(4);
+				AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.BUTTONCLICK);
 			guiTexture.texture = fadeGlow;
 		}
 		else if(AnimationPlaying.enable_hit == true && AnimationPlaying.hitRight == false && AnimationPlaying.hitLeft == false)
