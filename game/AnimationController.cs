@@ -48,14 +48,13 @@ public class AnimationController : MonoBehaviour {
     
     public virtual void Update () {
 
-    	bool t = true;
     	// Flags make the ride and standing clips start once each, not every frame.
-    	if(gameStarted != t && Constant_Init.gameState == gameState.IN_GAME){
+    	if(gameStarted != true && Constant_Init.gameState == gameState.IN_GAME){
     		gameStarted = true;
     		this.animation.Play("Take 001");
     	}
 		
-    	if(gameEnd != t && playerDone == t){
+    	if(gameEnd != true && playerDone == true){
     		print("LOL..");
     		gameEnd = true;
     		this.animation.Play("STANDING");

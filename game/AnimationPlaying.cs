@@ -132,7 +132,7 @@ public class AnimationPlaying : MonoBehaviour
         }
 
         yield return new WaitForSeconds(1);
-        Constant_Init.gameState = 0;
+        Constant_Init.gameState = gameState.IN_GAME;
         enable_hit = true;
 
     }
@@ -150,19 +150,17 @@ public class AnimationPlaying : MonoBehaviour
 
     void FixedUpdate()
     {
-        bool true1 = true;
-
         // KeysManager sets respawnPlayer when keys buy a continue: the round plays on.
         if (respawnPlayer)
         {
             respawnPlayer = false;
             gameEnd = false;
-            Constant_Init.gameState = 0;
+            Constant_Init.gameState = gameState.IN_GAME;
         }
 
         // Starts the riding clip exactly once, on the first physics step after Start sets
         // gameState to 0.
-        if (gameStarted != true1 && Constant_Init.gameState == 0)
+        if (gameStarted != true && Constant_Init.gameState == gameState.IN_GAME)
         {
             gameStarted = true;
             animation.Play("Take 001");
@@ -171,7 +169,7 @@ public class AnimationPlaying : MonoBehaviour
 
         // A round ends either when this rider is done or when the static gameOver is raised;
         // gameEnd stops endGame from being started twice.
-        if ((gameEnd != true1 && playerDone == true1) || (gameOver == true && gameEnd != true1))
+        if ((gameEnd != true && playerDone == true) || (gameOver == true && gameEnd != true))
         {
             gameEnd = true;
 
@@ -181,7 +179,7 @@ public class AnimationPlaying : MonoBehaviour
                 adFlag = 1;
         }
 
-        else if (Constant_Init.gameState == 0 && hitRight == true && animComplete == false && punchHitScriptRight.hit_enemyLeft == true)
+        else if (Constant_Init.gameState == gameState.IN_GAME && hitRight == true && animComplete == false && punchHitScriptRight.hit_enemyLeft == true)
         {
             animComplete = true;
             hitRight = false;
@@ -229,7 +227,7 @@ public class AnimationPlaying : MonoBehaviour
 
         }
 
-        else if (Constant_Init.gameState == 0 && punchHitScriptLeft.hit_enemyRight == true && hitLeft == true && animComplete == false)
+        else if (Constant_Init.gameState == gameState.IN_GAME && punchHitScriptLeft.hit_enemyRight == true && hitLeft == true && animComplete == false)
         {
             animComplete = true;
             hitLeft = false;
@@ -274,7 +272,7 @@ public class AnimationPlaying : MonoBehaviour
             }
         }
 
-        else if (Constant_Init.gameState == 0)
+        else if (Constant_Init.gameState == gameState.IN_GAME)
         {
             float ac = Input.acceleration.x;
             // A dead zone of 0.05 on either side of level keeps small hand tremor from moving the

@@ -6,7 +6,7 @@ public class PauseButton : MonoBehaviour {
     {
         // Pausing only happens in gameState 0. The interstitial is launched on every tap, whatever
         // the state.
-        if (Constant_Init.gameState == 0)
+        if (Constant_Init.gameState == gameState.IN_GAME)
         {
             AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.BUTTONCLICK);
             AnimationPlaying.pause = true;
