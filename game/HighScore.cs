@@ -33,7 +33,7 @@ public class HighScore : MonoBehaviour
                 if (AnimationPlaying.score > highScorePref)
                 {
                     PlayerPrefs.SetInt("playerScore", AnimationPlaying.score);
-                    guiText.text = "" + ConstantStrings.highScore + "            " + AnimationPlaying.score;
+                    guiText.text = ConstantStrings.highScore + "            " + AnimationPlaying.score;
                     JCBridge.SubmitScore(1, AnimationPlaying.score);
                     FacebookInterface.playerScore = AnimationPlaying.score;
                     FacebookInterface.playerScoreBackUp = AnimationPlaying.score;
@@ -42,7 +42,7 @@ public class HighScore : MonoBehaviour
                 else
                 {
                     PlayerPrefs.SetInt("playerScore", highScorePref);
-                    guiText.text = "" + ConstantStrings.highScore + "            " + highScorePref;
+                    guiText.text = ConstantStrings.highScore + "            " + highScorePref;
                 }
             }
 

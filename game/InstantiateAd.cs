@@ -17,7 +17,7 @@ public class InstantiateAd : MonoBehaviour {
 		{
 			Ad_exist_flag = true;
 			
-			Transform panickingAdPrefab = (Transform)Instantiate(Ad_Mob, Vector3.zero, Quaternion.identity);
+			Instantiate(Ad_Mob, Vector3.zero, Quaternion.identity);
 		}
 	}
 }

@@ -295,7 +295,7 @@ public class KeysManager : MonoBehaviour {
 			for(int i=0;i<FacebookInterface.scores.Length;i++ )
 			{
 				if(FacebookInterface.names[i] != FacebookInterface.playerName
-					&& FacebookInterface.scores[i] > System.Convert.ToInt32(AnimationPlaying.score))
+					&& FacebookInterface.scores[i] > AnimationPlaying.score)
 				{
 					name = FacebookInterface.names[i];
 					score = FacebookInterface.scores[i];
@@ -303,19 +303,19 @@ public class KeysManager : MonoBehaviour {
 				}
 			}
 			
-			if(score<=System.Convert.ToInt32(AnimationPlaying.score) )
+			if(score<=AnimationPlaying.score )
 			{
 				alertLabel.setString("Dont Let Others To Beat Your Score.\nUse Life Keys To Continue?");
 				photo = FacebookInterface.playerPhoto;
 			}
 			else if(AnimationPlaying.score<PlayerPrefs.GetInt("playerScore"))
 			{
-				alertLabel.setString("You Are Just "+ ( PlayerPrefs.GetInt("playerScore")-System.Convert.ToInt32(AnimationPlaying.score) ) +" Points Away To Beat Your Best Score.\nUse Life Keys To Continue?");
+				alertLabel.setString("You Are Just "+ ( PlayerPrefs.GetInt("playerScore")-AnimationPlaying.score ) +" Points Away To Beat Your Best Score.\nUse Life Keys To Continue?");
 				photo = FacebookInterface.playerPhoto;
 			}
 			else
 			{
-				alertLabel.setString("You Are Just "+ ( score-System.Convert.ToInt32(AnimationPlaying.score) ) +" Points Away To Beat "+name+"'s Score.\nUse Life Keys To Continue?");
+				alertLabel.setString("You Are Just "+ ( score-AnimationPlaying.score ) +" Points Away To Beat "+name+"'s Score.\nUse Life Keys To Continue?");
 			}
 		
 			keysHeart.guiTexture.texture = photo;
