@@ -252,7 +252,7 @@ public class KeysManager : MonoBehaviour {
 	}
 
 
-	void buyThisKeyPack222()
+	void addThisKeyPack()
 	{
 		switch(keysPack)
 		{

@@ -1,19 +1,14 @@
 using UnityEngine;
 
 public class PlayButtonMission : MonoBehaviour {
-	#region Start
 	// Use this for initialization
 	void Start () {
 	
 	}
-	#endregion
 
-	#region Update
 	public int rand;
 	 public bool selectingStartGateway;
 	public int set;
-	#endregion
-	#region OnMouseDown
 	void OnMouseDown () {
 
 		if(selectingStartGateway)
@@ -24,7 +19,6 @@ public class PlayButtonMission : MonoBehaviour {
 		{
 		}
 	} 
-	#endregion 
 	
 	
 }

@@ -61,7 +61,7 @@ public class SpawnEnemyBike : MonoBehaviour {
 			transform.position+=Vector3.up;
 			enemyAnim.enemy_gotHit=false;
 			enemyAnim.animation.enabled=true;
-			StartCoroutine(wait1());
+			StartCoroutine(resumeTracking());
 		}
 		// While this holds, the reposition repeats on every physics step. Outside it, reduceScore
 		// is cleared each step.
@@ -94,7 +94,7 @@ public class SpawnEnemyBike : MonoBehaviour {
 	/// <summary>
 	/// This releases the tracker and sets straight 1.2 s after a respawn.
 	/// </summary>
-	IEnumerator wait1()
+	IEnumerator resumeTracking()
 	{
 		yield return new WaitForSeconds(1.2f);
 		animationPlayingScript.straight=true;
@@ -103,7 +103,7 @@ public class SpawnEnemyBike : MonoBehaviour {
 	
 	/// <summary>
 	/// It is the same reposition as the distance case, delayed one second, and it then hands over
-	/// to wait1.
+	/// to resumeTracking.
 	/// </summary>
 	IEnumerator wait()
 	{
@@ -126,6 +126,6 @@ public class SpawnEnemyBike : MonoBehaviour {
 		transform.LookAt(target);
 		animationPlayingScript.straight=true;
 		transform.position+=Vector3.up;
-		StartCoroutine(wait1());
+		StartCoroutine(resumeTracking());
 	}
 }
